@@ -790,9 +790,9 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
         }
 
         /// <summary>
-        /// Adds every task whose Categories contain "TASK" + this node's id, then recurses into
-        /// each added node. Because the test is a substring match, an id that is a prefix of
-        /// another id also matches it. For example, "TASK12" is found inside "TASK123".
+        /// Adds every task whose Categories contain "TASK" + this node's id, up to a comma or the
+        /// end, then recurses into each added node. For example, "TASK12" is not found in
+        /// "TASK123".
         /// </summary>
         private void TreeGetChildTasks(TreeNode parentNode)
         {
@@ -800,7 +800,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             string LookupValue = "TASK" + TagInfo.OwnTag;
             foreach (Task tskNext in colTasks)
             {
-                int pos = tskNext.Categories.IndexOf(LookupValue);
+                int pos = (tskNext.Categories + ",").IndexOf(LookupValue + ",");
                 if (pos >= 0)
                 {
 
@@ -1297,7 +1297,8 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                             // Removes the first category segment that starts with "TASK-", up to
                             // the next comma, and trims the remaining text. For example,
                             // "A,TASK-9,B" becomes "A,,B" after trimming. Categories without that
-                            // segment leave strNewCategories empty.
+                            // segment are kept whole.
+                            strNewCategories = strTemp1;
                             posStartParentID = strTemp1.IndexOf("TASK-");
                             if (posStartParentID > -1)
                             {
@@ -1354,7 +1355,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                         {
                             OutlookGetTasks();
 
-                            TaskAdd(tskNext.Body, strNewCategories, false, tskNext.DueDate, tskNext.Importance.ToString(), tskNext.ReminderSet, tskNext.ReminderTime, tskNext.Sensitivity.ToString(), tskNext.DueDate, "Copy of " + tskNext.Subject);
+                            TaskAdd(tskNext.Body, strNewCategories, false, tskNext.DueDate, tskNext.Importance.ToString(), tskNext.ReminderSet, tskNext.ReminderTime, tskNext.Sensitivity.ToString(), tskNext.StartDate, "Copy of " + tskNext.Subject);
                             if (!clipPasteRoot)
                             {
                                 TreeNodeAdd(tskLast.Subject, tskLast.ItemId.ToString(), tskLast.Complete, tskLast.Importance, tskLast.DueDate, tskLast.StartDate, treTasks.SelectedNode);

@@ -169,5 +169,57 @@ namespace NestedTasks.Tests
             Assert.True(Get<TextBox>("txtCategories").Focused);
             Assert.False(Get<InputPanel>("inputPanel").Enabled);
         }
+
+        [Fact]
+        public void CopyKeepsTheStartDate()
+        {
+            string id = Add("Paint fence", due: new DateTime(2027, 3, 15), start: new DateTime(2027, 3, 1));
+            Start();
+            Select(id);
+
+            Click("mnuTreeCopy");
+            Click("mnuTreePasteRoot");
+
+            string copy = ((Simple_Nested_Outlook_Tasks_CSharp.TagObject)Tree.SelectedNode.Tag).OwnTag;
+            Assert.Equal(new DateTime(2027, 3, 1), Stored(copy).StartDate);
+            Assert.Equal(new DateTime(2027, 3, 15), Stored(copy).DueDate);
+        }
+
+        [Fact]
+        public void PasteKeepsTheCategoriesOfATaskWithoutALink()
+        {
+            string house = Add("House");
+            string fence = Add("Paint fence", "Work");
+            Start();
+            Select(fence);
+
+            Click("mnuTreeCut");
+            Select(house);
+            Click("mnuTreePaste");
+
+            Assert.Equal("Work,TASK" + house, Stored(fence).Categories);
+        }
+
+        [Fact]
+        public void PasteRebuildsOnlyTheChildrenLinkedToTheWholeId()
+        {
+            string first = Add("Task 1");
+            for (int i = 2; i <= 11; i++)
+            {
+                Add("Task " + i);
+            }
+            string twelfth = Add("Task 12");
+            string child = Add("Child of 1", "TASK" + first);
+            string other = Add("Child of 12", "TASK" + twelfth);
+            Start();
+            Select(first);
+
+            Click("mnuTreeCut");
+            Click("mnuTreePasteRoot");
+
+            Assert.Same(Node(first), Node(child).Parent);
+            Assert.Single(Node(first).Nodes);
+            Assert.Same(Node(twelfth), Node(other).Parent);
+        }
     }
 }
