@@ -130,10 +130,11 @@ namespace NestedTasks.Tests
             Get<Button>("btnNoneReminder").PerformClick();
             Assert.Equal("Remind me", Get<ComboBox>("cmbReminder").Text);
             Get<TabControl>("tabEdit").SelectedIndex = 1;
+            Assert.True(Get<TextBox>("txtNotes").Visible);
             Get<TextBox>("txtNotes").Text = "white";
             Click("mnuEditSave");
 
-            Assert.True(Get<TextBox>("txtNotes").Visible == false);
+            Assert.False(Get<TextBox>("txtNotes").Visible);
             Assert.Equal("white", Stored(id).Body);
             Assert.True(Stored(id).ReminderSet);
             Assert.Equal(DateTime.Today, Stored(id).DueDate.Date);
