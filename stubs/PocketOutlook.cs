@@ -28,16 +28,16 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 
     public class ItemId
     {
-        private readonly int id;
+        internal readonly int Id;
 
         internal ItemId(int id)
         {
-            this.id = id;
+            Id = id;
         }
 
         public override string ToString()
         {
-            return id.ToString();
+            return Id.ToString();
         }
     }
 
@@ -230,7 +230,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             new XElement("tasks", new XAttribute("next", nextId), tasks.Select(t => new XElement("task",
-                new XAttribute("id", int.Parse(t.ItemId.ToString())),
+                new XAttribute("id", t.ItemId.Id),
                 new XAttribute("subject", t.Subject),
                 new XAttribute("body", t.Body),
                 new XAttribute("categories", t.Categories),

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
+using Simple_Nested_Outlook_Tasks_CSharp;
 using Xunit;
 
 namespace NestedTasks.Tests
@@ -181,7 +182,7 @@ namespace NestedTasks.Tests
             Click("mnuTreeCopy");
             Click("mnuTreePasteRoot");
 
-            string copy = ((Simple_Nested_Outlook_Tasks_CSharp.TagObject)Tree.SelectedNode.Tag).OwnTag;
+            string copy = ((TagObject)Tree.SelectedNode.Tag).OwnTag;
             Assert.Equal(new DateTime(2027, 3, 1), Stored(copy).StartDate);
             Assert.Equal(new DateTime(2027, 3, 15), Stored(copy).DueDate);
         }
