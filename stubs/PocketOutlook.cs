@@ -124,13 +124,13 @@ namespace Microsoft.WindowsMobile.PocketOutlook
             return new TaskCollection(session, this, match);
         }
 
-        private List<Task> Select()
+        private IEnumerable<Task> Select()
         {
             if (source == null)
             {
-                return session.All.ToList();
+                return session.All;
             }
-            return source.Select().Where(Matches).ToList();
+            return source.Select().Where(Matches);
         }
 
         private bool Matches(Task task)
@@ -142,12 +142,15 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 
         public int Count
         {
-            get { return Select().Count; }
+            get { return Select().Count(); }
         }
 
+        /// <summary>
+        /// Enumerates a copy, so that a task may be updated or deleted inside the loop.
+        /// </summary>
         public IEnumerator<Task> GetEnumerator()
         {
-            return Select().GetEnumerator();
+            return Select().ToList().GetEnumerator();
         }
 
         /// <summary>
