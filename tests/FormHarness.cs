@@ -129,6 +129,11 @@ namespace NestedTasks.Tests
             return null;
         }
 
+        protected string SelectedId
+        {
+            get { return ((TagObject)Tree.SelectedNode.Tag).OwnTag; }
+        }
+
         protected void Select(string id)
         {
             Tree.SelectedNode = Node(id);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
-using Simple_Nested_Outlook_Tasks_CSharp;
 using Xunit;
 
 namespace NestedTasks.Tests
@@ -79,7 +78,7 @@ namespace NestedTasks.Tests
             Select(home);
 
             Click("mnuOptionsNewHere");
-            string child = ((TagObject)Tree.SelectedNode.Tag).OwnTag;
+            string child = SelectedId;
             Assert.Same(Node(home), Node(child).Parent);
             Assert.Equal("TASK" + home, Stored(child).Categories);
             Assert.Equal("New Task", Get<TextBox>("txtSubject").Text);
@@ -87,7 +86,7 @@ namespace NestedTasks.Tests
             Click("mnuEditCancel");
 
             Click("mnuTreeNewRoot");
-            string root = ((TagObject)Tree.SelectedNode.Tag).OwnTag;
+            string root = SelectedId;
             Assert.Null(Node(root).Parent);
             Assert.Equal("", Stored(root).Categories);
             Assert.Equal("New Task", Stored(root).Subject);
@@ -167,7 +166,7 @@ namespace NestedTasks.Tests
             Click("mnuOptionsCopy");
             Select(house);
             Click("mnuOptionsPasteHere");
-            string copy = ((TagObject)Tree.SelectedNode.Tag).OwnTag;
+            string copy = SelectedId;
             Assert.NotEqual(fence, copy);
             Assert.Equal("Copy of Paint fence", Stored(copy).Subject);
             Assert.Same(Node(house), Node(copy).Parent);
@@ -176,7 +175,7 @@ namespace NestedTasks.Tests
             Select(fence);
             Click("mnuTreeCopy");
             Click("mnuTreePasteRoot");
-            string rootCopy = ((TagObject)Tree.SelectedNode.Tag).OwnTag;
+            string rootCopy = SelectedId;
             Assert.Null(Node(rootCopy).Parent);
             Assert.Equal("Copy of Paint fence", Stored(rootCopy).Subject);
         }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
-using Simple_Nested_Outlook_Tasks_CSharp;
 using Xunit;
 
 namespace NestedTasks.Tests
@@ -182,7 +181,7 @@ namespace NestedTasks.Tests
             Click("mnuTreeCopy");
             Click("mnuTreePasteRoot");
 
-            string copy = ((TagObject)Tree.SelectedNode.Tag).OwnTag;
+            string copy = SelectedId;
             Assert.Equal(new DateTime(2027, 3, 1), Stored(copy).StartDate);
             Assert.Equal(new DateTime(2027, 3, 15), Stored(copy).DueDate);
         }
