@@ -1651,6 +1651,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                 mnuTreeCopy.Enabled = false;
                 mnuTreeDelete.Enabled = false;
                 mnuTreeNew.Enabled = false;
+                mnuTreePaste.Enabled = false;
             }
         }
 
@@ -1664,7 +1665,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
         private void frmSNOT_KeyDown(object sender, KeyEventArgs e)
         {
             
-            if ((!pnlEdit.Visible) && (e.KeyCode == Keys.Enter))
+            if ((!pnlEdit.Visible) && (e.KeyCode == Keys.Enter) && (treTasks.SelectedNode != null))
             {
                 mnuTreeTaskOpen(sender, e);
             }
@@ -1754,6 +1755,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                 mnuOptionsCopy.Enabled = false;
                 mnuOptionsDelete.Enabled = false;
                 mnuOptionsNewHere.Enabled = false;
+                mnuOptionsPasteHere.Enabled = false;
             }
 
 

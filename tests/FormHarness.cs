@@ -92,6 +92,12 @@ namespace NestedTasks.Tests
             Application.DoEvents();
         }
 
+        protected void Press(Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
         /// <summary>
         /// Raises the Popup of the main menu's Menu item or of the tree's context menu, as opening
         /// them does.

@@ -45,9 +45,12 @@ namespace NestedTasks.Tests
         {
             string id = Add("Paint fence", "Garden", Importance.High, due: new DateTime(2027, 3, 15));
             Start();
+            Tree.SelectedNode = null;
+            Press(Keys.Enter);
+            Assert.False(Get<Panel>("pnlEdit").Visible);
             Select(id);
 
-            Click("mnuOptionsOpen");
+            Press(Keys.Enter);
             Assert.True(Get<Panel>("pnlEdit").Visible);
             Assert.Equal("Paint fence", Get<TextBox>("txtSubject").Text);
             Assert.Equal("High", Get<ComboBox>("cmbPriority").Text);
@@ -310,7 +313,10 @@ namespace NestedTasks.Tests
             Popup("mnuTree");
             Assert.False(Get<MenuItem>("mnuTreeOpen").Enabled);
             Assert.False(Get<MenuItem>("mnuTreeDelete").Enabled);
-            Assert.True(Get<MenuItem>("mnuTreePaste").Enabled);
+            Assert.False(Get<MenuItem>("mnuTreePaste").Enabled);
+            Assert.True(Get<MenuItem>("mnuTreePasteRoot").Enabled);
+            Popup("mnuOptions");
+            Assert.False(Get<MenuItem>("mnuOptionsPasteHere").Enabled);
         }
 
         [Fact]
