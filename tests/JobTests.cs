@@ -162,7 +162,7 @@ namespace NestedTasks.Tests
         public void CopyAndPasteAddsACopyUnderTheSelectionOrAtTheRoot()
         {
             string house = Add("House");
-            string fence = Add("Paint fence", "Work");
+            string fence = Add("Paint fence", "Work", due: new DateTime(2027, 3, 15), start: new DateTime(2027, 3, 1));
             Start();
 
             Select(fence);
@@ -181,6 +181,8 @@ namespace NestedTasks.Tests
             string rootCopy = SelectedId;
             Assert.Null(Node(rootCopy).Parent);
             Assert.Equal("Copy of Paint fence", Stored(rootCopy).Subject);
+            Assert.Equal(new DateTime(2027, 3, 1), Stored(rootCopy).StartDate);
+            Assert.Equal(new DateTime(2027, 3, 15), Stored(rootCopy).DueDate);
         }
 
         [Fact]

@@ -172,21 +172,6 @@ namespace NestedTasks.Tests
         }
 
         [Fact]
-        public void CopyKeepsTheStartDate()
-        {
-            string id = Add("Paint fence", due: new DateTime(2027, 3, 15), start: new DateTime(2027, 3, 1));
-            Start();
-            Select(id);
-
-            Click("mnuTreeCopy");
-            Click("mnuTreePasteRoot");
-
-            string copy = SelectedId;
-            Assert.Equal(new DateTime(2027, 3, 1), Stored(copy).StartDate);
-            Assert.Equal(new DateTime(2027, 3, 15), Stored(copy).DueDate);
-        }
-
-        [Fact]
         public void PasteKeepsTheCategoriesOfATaskWithoutALink()
         {
             string house = Add("House");
