@@ -1156,7 +1156,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
         /// Depth-first search by OwnTag. Returns the first matching node without removing it, or
         /// null if none is found.
         /// </summary>
-        private TreeNode TreeRemoveNodeWithTag(TreeNodeCollection colNodes, string strTag)
+        private TreeNode TreeFindNodeWithTag(TreeNodeCollection colNodes, string strTag)
         {
             foreach (TreeNode nodFound in colNodes)
             {
@@ -1169,7 +1169,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                 }
                 else
                 {
-                    TreeNode nodFound2 = TreeRemoveNodeWithTag(nodFound.Nodes, strTag);
+                    TreeNode nodFound2 = TreeFindNodeWithTag(nodFound.Nodes, strTag);
                     if (nodFound2 != null)
                     {
                         return nodFound2;
@@ -1331,9 +1331,9 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                             OutlookGetTasks();
 
                             
-                            // Despite the name, this only finds the old node. The old node is
-                            // detached here before the task is re-added under its new parent.
-                            nodLast = TreeRemoveNodeWithTag(treTasks.Nodes, clipItemID);
+                            // The old node is found and detached here before the task is
+                            // re-added under its new parent.
+                            nodLast = TreeFindNodeWithTag(treTasks.Nodes, clipItemID);
                             if (nodLast != null)
                             {
                                 nodLast.Remove();
