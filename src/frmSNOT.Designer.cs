@@ -139,7 +139,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             this.mnuOptions.MenuItems.Add(this.mnuOptionsSettings);
             this.mnuOptions.MenuItems.Add(this.mnuOptionsExit);
             this.mnuOptions.Text = "Menu";
-            this.mnuOptions.Popup += new System.EventHandler(this.mnuOptions_Click);
+            this.mnuOptions.Popup += new System.EventHandler(this.mnuOptions_Popup);
             // 
             // mnuOptionsOpen
             // 
@@ -514,7 +514,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             this.tabEdit.SelectedIndex = 0;
             this.tabEdit.Size = new System.Drawing.Size(322, 22);
             this.tabEdit.TabIndex = 56;
-            this.tabEdit.SelectedIndexChanged += new System.EventHandler(this.tabSettings_SelectedIndexChanged);
+            this.tabEdit.SelectedIndexChanged += new System.EventHandler(this.tabEdit_SelectedIndexChanged);
             // 
             // tabTask
             // 

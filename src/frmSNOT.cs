@@ -1698,7 +1698,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
         /// Mirrors mnuTree_Popup for the main menu, including using the exception from a missing
         /// selection to disable the item-specific entries.
         /// </summary>
-        private void mnuOptions_Click(object sender, EventArgs e)
+        private void mnuOptions_Popup(object sender, EventArgs e)
         {
             mnuOptionsPaste.Enabled = clipPasteEnabled;
             mnuOptionsPasteHere.Enabled = clipPasteEnabled;
@@ -2078,7 +2078,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             LoadSettings();
         }
 
-        private void tabSettings_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabEdit_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tabEdit.SelectedIndex == 0)
             {
