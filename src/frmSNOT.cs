@@ -335,7 +335,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
 
             CreateProcess(strPath, strParms, IntPtr.Zero, IntPtr.Zero, 0, 0,
                 IntPtr.Zero, IntPtr.Zero, si, pi);
-            uint result = WaitForSingleObject(pi.hProcess, uint.MaxValue);
+            WaitForSingleObject(pi.hProcess, uint.MaxValue);
             int lpExitCode = 0;
             GetExitCodeProcess(pi.hProcess, ref lpExitCode);
             CloseHandle(pi.hProcess);
@@ -825,8 +825,6 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             string strStartDate = "";
             string strDisplay = "";
 
-            bool booOverdue = false;
-
             if (nodImportance.ToString() != "Normal")
             {
                 strImport = "[" + nodImportance.ToString() + "]";
@@ -879,8 +877,6 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             {
                 strDisplay = strDisplay + " " + strStartDate;
             }
-
-            booOverdue = nodOverdue;
 
             //-------------------------------------------------------------//
             //Set HIGH tasks colour
@@ -1022,7 +1018,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             //Set Overdue tasks colour
             //-------------------------------------------------------------//
 
-            if (booOverdue)
+            if (nodOverdue)
             {
                 switch (setColour_Overdue)
                 {
@@ -1604,8 +1600,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             try
             {
                 TagObject TagInfo = (TagObject)treTasks.SelectedNode.Tag;
-                int tmpLength = TagInfo.OwnTag.Length;
-                if (tmpLength > 0)
+                if (TagInfo.OwnTag.Length > 0)
                 {
                     mnuTreeOpen.Enabled = true;
                     mnuTreePriority.Enabled = true;
@@ -1708,8 +1703,7 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
             try
             {
                 TagObject TagInfo = (TagObject)treTasks.SelectedNode.Tag;
-                int tmpLength = TagInfo.OwnTag.Length;
-                if (tmpLength > 0)
+                if (TagInfo.OwnTag.Length > 0)
                 {
                     mnuOptionsOpen.Enabled = true;
                     mnuOptionsPriority.Enabled = true;
