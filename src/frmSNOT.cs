@@ -710,12 +710,12 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
                 intItemCounter = 0;
                 while (intItemCounter < treTasks.Nodes.Count)
                 {
-                    int tmpInt1 = treTasks.Nodes.Count;
+                    int intCountBefore = treTasks.Nodes.Count;
                     TreeRemoveFilteredNodes(treTasks.Nodes[intItemCounter]);
-                    int tmpInt2 = treTasks.Nodes.Count;
+                    int intCountAfter = treTasks.Nodes.Count;
                     // When a root is removed, the next root shifts into the current index.
                     // Stepping back one position keeps it from being skipped.
-                    if (tmpInt1 > tmpInt2)
+                    if (intCountBefore > intCountAfter)
                     {
                         intItemCounter--;
                     }
@@ -749,12 +749,12 @@ namespace Simple_Nested_Outlook_Tasks_CSharp
         {
             for (int intDrillDownCounter = 0; intDrillDownCounter < nodRemove.Nodes.Count; intDrillDownCounter++)
             {
-                int tmpInt1 = nodRemove.Nodes.Count;
+                int intCountBefore = nodRemove.Nodes.Count;
                 TreeRemoveFilteredNodes(nodRemove.Nodes[intDrillDownCounter]);
-                int tmpInt2 = nodRemove.Nodes.Count;
+                int intCountAfter = nodRemove.Nodes.Count;
                 // Same index step-back as in TreePopulate, because removing a child shifts its
                 // later siblings down by one.
-                if (tmpInt1 > tmpInt2)
+                if (intCountBefore > intCountAfter)
                 {
                     intDrillDownCounter--;
                 }
